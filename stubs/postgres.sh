@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
-# Stand-in for the ERP's Oracle database: a throwaway PostgreSQL server (Debian's packages) on 127.0.0.1,
-# loaded with stubs/SEPA_PKG.sql. Usage: stubs/postgres.sh COMMAND...
-# Runs COMMAND with SEPA_PKG_BD set to the connection string, stops the server, and exits with COMMAND's code.
+# Stand-in de la base de datos Oracle del ERP: un servidor PostgreSQL de usar y tirar (paquetes de Debian) en 127.0.0.1,
+# cargado con stubs/SEPA_PKG.sql. Uso: stubs/postgres.sh COMANDO...
+# Ejecuta COMANDO con la cadena de conexión en SEPA_PKG_BD, para el servidor y sale con el código de COMANDO.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 if ! ls /usr/lib/postgresql/*/bin/pg_ctl >/dev/null 2>&1; then

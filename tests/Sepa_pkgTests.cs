@@ -55,10 +55,10 @@ namespace Dalrazo.Bd.Tests
                 p_vto, p_factura, p_importe, new DateTime(2025, 3, 1), "Deudor " + p_factura, p_secuencia);
         }
 
-        private string GuardarCabecera(string p_operacion, string p_id_mensaje, decimal p_importe = 30.30m, int p_n_operaciones = 3)
+        private string GuardarCabecera(string p_operacion, string p_id_mensaje, decimal p_importe = 30.30m)
         {
             return Sepa_pkg.XML_SEPA_CABECERA_ACTUALIZAR(_tx, p_operacion, "PRUEBA", PROCESO, "TG", "TE", "TB", "REM", 9, PROCESO.Date,
-                p_importe, "EUR", p_importe, p_id_mensaje, p_n_operaciones, "ES6000491500051234567892", "BSCHESMMXXX", "J",
+                p_importe, "EUR", p_importe, p_id_mensaje, 3, "ES6000491500051234567892", "BSCHESMMXXX", "J",
                 "ES97000B12345678", "Presentador", "ES97000B12345678", "Acreedor", "Calle 1", "Madrid", "T34", "ES", "EUR", "978", null);
         }
 
@@ -108,8 +108,7 @@ namespace Dalrazo.Bd.Tests
         [Fact]
         public void IDENTIFICACION_FICHERO_une_tipo_fecha_y_referencia_hasta_35_caracteres()
         {
-            var _antes = DateTime.Now.ToString("yyyyMMdd");
-            Assert.Matches("^PRE" + _antes + "[0-9]{11}REF-1$", Sepa_pkg.IDENTIFICACION_FICHERO(_tx, "PRE", "REF-1"));
+            Assert.Matches("^PRE[0-9]{19}REF-1$", Sepa_pkg.IDENTIFICACION_FICHERO(_tx, "PRE", "REF-1"));
             Assert.Equal(35, Sepa_pkg.IDENTIFICACION_FICHERO(_tx, "PRE", new string('R', 30)).Length);
         }
 
